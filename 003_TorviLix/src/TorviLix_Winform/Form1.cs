@@ -1,0 +1,3 @@
+namespace TorviLix_Winform
+{
+}
