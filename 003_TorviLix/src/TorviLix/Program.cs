@@ -17,9 +17,12 @@ namespace TorviLix
         [STAThread]
         static void Main()
         {
+            // False means another copy is running.
+            if (!SingleInstance.Start("TorviLix")) return;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Main());
+            SingleInstance.Stop();
         }
 
 
