@@ -235,8 +235,9 @@ namespace TorviLix
                                 // For each base node, this finds the profile segment whose x range
                                 // holds the node's x and sets the elevation by linear
                                 // interpolation. The first segment also covers nodes left of the
-                                // second profile point. Example: segment (0,10)-(10,20) and node x
-                                // = 4 give 14.
+                                // second profile point, and the last segment nodes right of the
+                                // last point. Example: segment (0,10)-(10,20) and node x = 4 give
+                                // 14.
                                 if (j == 0 && cu_top[0, j + 1] >= base_me[0, k])
                                 {
                                     xu = cu_top[0, j];
@@ -250,7 +251,7 @@ namespace TorviLix
                                     aft = false;
                                     break;
                                 }
-                                if (j == ip - 1 && cu_top[0, j] <= base_me[0, k])
+                                if (j == ip - 2 && cu_top[0, j] <= base_me[0, k])
                                 {
                                     xu = cu_top[0, j];
                                     yu = cu_top[1, j];

@@ -68,8 +68,8 @@ namespace TorviLix
         }
 
         /// <summary>
-        /// Refills the dialog from a recorded history line. Fields 1 to 7 follow the order written
-        /// in ge_tu_bt.
+        /// Refills the dialog from a recorded history line. Fields 1 to 8 follow the order written
+        /// in ge_tu_bt, the snap flag last.
         /// </summary>
         public void restore_Tun(string info)
         {
@@ -81,9 +81,8 @@ namespace TorviLix
             y2_txb.Text = info.Split(' ')[5];
             tu_ra_txb.Text = info.Split(' ')[6];
             tu_mi_el_txb.Text = info.Split(' ')[7];
-            me_fi = info.Split(' ')[8];
 
-            if (info.Split(' ')[11] == "true")
+            if (info.Split(' ')[8] == "true")
             {
                 snap_chb.Checked = true;
             }
