@@ -70,7 +70,8 @@ namespace TorviLix
         }
         /// <summary>
         /// Rebuilds the form from a history entry written by gen_da_bt_Click. z2 is filled from the
-        /// z1 field, and cont_i gets the same value a paste sets.
+        /// z1 field, and cont_i gets the same value a paste sets. The restored mesh counts as
+        /// opened.
         /// </summary>
         public void restore_W_Exca(string info)
         {
@@ -78,6 +79,7 @@ namespace TorviLix
             op_me_fi_txb.Text = Path.GetFileName(info.Split(' ')[1]) + ".gmm";
             me_fi = info.Split(' ')[1];
             me_fi = Add_Spa(me_fi);
+            conti = true;
             x1_txb.Text = info.Split(' ')[2];
             y1_txb.Text = info.Split(' ')[3];
             z1_txb.Text = info.Split(' ')[4];
@@ -149,9 +151,9 @@ namespace TorviLix
             // Fixed room for 3,000,000 points. A file with more lines throws.
             coor[] topo_co = new coor[3000000];
             string[] topo_f = System.IO.File.ReadAllLines(me_fi + ".gmm");
-            // Nothing past reading the file runs unless a mesh was opened with the button, which
-            // sets conti. The file is read before this check, so me_fi must already point at an
-            // existing mesh.
+            // Nothing past reading the file runs unless a mesh was opened with the button or
+            // restored, either of which sets conti. The file is read before this check, so me_fi
+            // must already point at an existing mesh.
             if (conti)
             {
 
