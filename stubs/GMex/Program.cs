@@ -112,7 +112,7 @@ namespace GMex
             {
                 if (Enumerable.Range(t, 3).Any(k => up[k][2] > bot[k][2]))
                 {
-                    IEnumerable<int> wedge = Enumerable.Range(t, 3).Select(k => gp(bot[k])).Concat(Enumerable.Range(t, 3).Select(k => gp(up[k]))).ToList();
+                    List<int> wedge = Enumerable.Range(t, 3).Select(k => gp(bot[k])).Concat(Enumerable.Range(t, 3).Select(k => gp(up[k]))).ToList();
                     zones.Add("Z W6 " + (zones.Count + 1) + " " + string.Join(" ", wedge));
                 }
             }
