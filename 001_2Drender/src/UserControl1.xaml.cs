@@ -27,7 +27,7 @@ namespace _2D_render
         #region Declarations - Constructor
         /// <summary>
         /// An empty path shows a message and leaves the control without a shape; str_xy stays null,
-        /// so a later Refresh would throw.
+        /// so a later Refresh draws nothing.
         /// </summary>
         public UserControl1(string mesh_fi)
         {
@@ -53,6 +53,8 @@ namespace _2D_render
                 MainGrid.Children.RemoveAt(15 + cont_bo);
                 cont_bo = cont_bo - 1;
             }
+            // Without a loaded shape there is nothing to draw.
+            if (str_xy == null) return;
             double xx1, xx2, yy1, yy2, x_max, y_max, my_scale;
             int num_po;
             int zero_x = 153;
