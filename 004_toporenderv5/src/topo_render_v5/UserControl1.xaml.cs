@@ -198,7 +198,7 @@ namespace topo_render_v5
                    //cámara de proyección ortogonal
                    OrthographicCamera uniformCamera = new OrthographicCamera();
          
-                   uniformCamera.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+                   uniformCamera.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
                    uniformCamera.LookDirection = new Vector3D(0, 0, -1);
                    // Ten percent margin around the larger extent.
                    uniformCamera.Width = Math.Max(1.1*(maxx - minx),1.1*(maxy - miny));
@@ -219,7 +219,7 @@ namespace topo_render_v5
                    PerspectiveCamera uniformCamera2 = new PerspectiveCamera();
              
                
-                   uniformCamera2.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+                   uniformCamera2.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
                    uniformCamera2.LookDirection = new Vector3D(0, 0, -1);
                    uniformCamera2.FieldOfView = 52;
               
@@ -246,7 +246,7 @@ namespace topo_render_v5
                    // Camara perspectiva con 45º de inclinación respecto del eje x
                    PerspectiveCamera uniformCamera2 = new PerspectiveCamera();
                
-                   uniformCamera2.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+                   uniformCamera2.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
                    uniformCamera2.LookDirection = new Vector3D(0, 0, -1);
                    uniformCamera2.FieldOfView = 52;
           
@@ -474,7 +474,7 @@ namespace topo_render_v5
 
             OrthographicCamera uniformCamera = new OrthographicCamera();
          
-            uniformCamera.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+            uniformCamera.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
             uniformCamera.LookDirection = new Vector3D(0, 0, -1);
             uniformCamera.Width = Math.Max(1.1*(maxx - minx),1.1*(maxy - miny));
               
@@ -499,7 +499,7 @@ namespace topo_render_v5
              PerspectiveCamera uniformCamera2 = new PerspectiveCamera();
 
             // Specify where in the 3D scene the camera is.
-            uniformCamera2.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+            uniformCamera2.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
             uniformCamera2.LookDirection = new Vector3D(0, 0, -1);
             uniformCamera2.FieldOfView = 52;
          
@@ -526,7 +526,7 @@ namespace topo_render_v5
              PerspectiveCamera uniformCamera2 = new PerspectiveCamera();
 
              // Specify where in the 3D scene the camera is.
-             uniformCamera2.Position = new Point3D(0, 0, cenz + Math.Max(maxx - minx, maxy - miny));
+             uniformCamera2.Position = new Point3D(0, 0, Math.Max(maxx - minx, maxy - miny));
              uniformCamera2.LookDirection = new Vector3D(0, 0, -1);
              uniformCamera2.FieldOfView = 52;
         
