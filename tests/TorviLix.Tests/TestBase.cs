@@ -65,6 +65,26 @@ public abstract class TestBase : IDisposable
         Call(o, handler, null, EventArgs.Empty);
     }
 
+    /// <summary>
+    /// Runs act, closing with OK each message box it shows; returns their texts, one a line.
+    /// </summary>
+    protected static string Answered(Action act)
+    {
+        string seen = "";
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form box in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+            {
+                seen += string.Join("|", box.GetType().GetFields(All).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))) + "\n";
+                box.DialogResult = DialogResult.OK;
+            }
+        };
+        timer.Start();
+        try { act(); } finally { timer.Stop(); }
+        return seen;
+    }
+
     protected static Control Ctl(Control form, string name)
     {
         return form.Controls.Find(name, true).Single();

@@ -66,6 +66,9 @@ public class ToolTests : TestBase
         Click(ed, "nex_btn_Click");
         Assert.Empty(ed.Controls.Find("Nam219", false));
         Assert.Equal("23 3DM, 3D Meshing", ed.Controls.Find("Nam222", false).Single().Text);
+        ed.Controls.Find("Nam42", false).Single().Text = "";
+        Assert.NotEmpty(Answered(() => Click(ed, "pre_btn_Click")));
+        Assert.NotEmpty(ed.Controls.Find("Nam222", false));
         ed.Controls.Find("Nam42", false).Single().Text = "3.2";
         Click(ed, "pre_btn_Click");
         Assert.NotEmpty(ed.Controls.Find("Nam20", false));

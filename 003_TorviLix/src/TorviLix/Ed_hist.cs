@@ -38,7 +38,7 @@ namespace TorviLix
         /// "MGC3" gives prefix "MG" and row 3, so it updates "MG3"; names of 4 or 5 characters
         /// cover rows 0 to 99.
         /// </summary>
-        private void hist_MouseClick(object sender, MouseEventArgs e)
+        private void hist_MouseClick(object sender, EventArgs e)
         {
             string nam;
             int ch=0;
@@ -253,7 +253,7 @@ namespace TorviLix
                     {
                         check.Checked = false;
                     }
-                    check.MouseClick += new MouseEventHandler(hist_MouseClick);
+                    check.Click += new EventHandler(hist_MouseClick);
                     check.Name = "MGC" + iet.ToString();
                     this.Controls.Add(check);
                     itms = itms + 1;
@@ -268,7 +268,7 @@ namespace TorviLix
                     {
                         check.Checked = false;
                     }
-                    check.MouseClick += new MouseEventHandler(hist_MouseClick);
+                    check.Click += new EventHandler(hist_MouseClick);
                     check.Name = "MeC" + iet.ToString();
                     this.Controls.Add(check);
                     itms = itms + 1;
@@ -283,7 +283,7 @@ namespace TorviLix
                     {
                         check.Checked = false;
                     }
-                    check.MouseClick += new MouseEventHandler(hist_MouseClick);
+                    check.Click += new EventHandler(hist_MouseClick);
                     check.Name = "CCC" + iet.ToString();
                     this.Controls.Add(check);
                     itms = itms + 1;
@@ -300,7 +300,7 @@ namespace TorviLix
                         {
                             check.Checked = false;
                         }
-                        check.MouseClick += new MouseEventHandler(hist_MouseClick);
+                        check.Click += new EventHandler(hist_MouseClick);
                     }
                     else
                     {
@@ -318,11 +318,10 @@ namespace TorviLix
 
         private void pre_btn_Click(object sender, EventArgs e)
         {
-            if (h_ini - 20 >= 0)
+            // upd_hist must run before h_ini changes and before clean_form, because it reads the
+            // controls of the page still shown, indexed by h_ini..h_fin.
+            if (h_ini - 20 >= 0 && upd_hist())
             {
-                // Must run before h_ini changes and before clean_form, because it reads the
-                // controls of the page still shown, indexed by h_ini..h_fin.
-                upd_hist();
                 h_ini = h_ini - 20;
                 // Earlier pages are always full, so going back always yields 20 rows.
                 h_fin = h_ini + 20;
@@ -333,9 +332,8 @@ namespace TorviLix
 
         private void nex_btn_Click(object sender, EventArgs e)
         {
-            if (h_fin < hcon)
+            if (h_fin < hcon && upd_hist())
             {
-                upd_hist();
                 h_ini= h_ini + 20;
                 // The last page may be short. Example: hcon 45 gives pages 0-20, 20-40 and 40-45.
                 h_fin = Math.Min(h_fin + 20, hcon);
@@ -347,7 +345,7 @@ namespace TorviLix
         private void sav_btn_Click(object sender, EventArgs e)
         {
             // Only the visible page needs saving here; other pages were saved when they were left.
-            upd_hist();
+            if (!upd_hist()) return;
             // Only the first hcon entries go back into Main.his_arr before the main window
             // refreshes its history.
             for (int x = 0; x < hcon; x++)
@@ -371,12 +369,14 @@ namespace TorviLix
         /// <summary>
         /// Rebuilds each 3DM command on the current page from its on-screen controls. Rows are
         /// matched by iet, the position on the page, so iet must advance for every row, 3DM or not,
-        /// as Load_hist does.
+        /// as Load_hist does. A layer or cutoff height that is not a number is reported and false
+        /// returned, so the page stays for the user to mend.
         /// </summary>
-        private void upd_hist()
+        private bool upd_hist()
         { 
             Control[] txtbx;
             string cmd;
+            bool num;
             double lh; // layer height
             double ch; // cut_off height
             int iet = 0;
@@ -391,13 +391,17 @@ namespace TorviLix
                     cmd = cmd + " " + hist_ar[x].Split(' ')[4];
                     txtbx = Controls.Find("Nam4" + iet.ToString(), true);
                     cmd = cmd + " " + txtbx[0].Text;
-                    lh = Convert.ToDouble(txtbx[0].Text);
+                    num = double.TryParse(txtbx[0].Text, out lh);
                     txtbx = Controls.Find("Nam6" + iet.ToString(), true);
                     cmd = cmd + " " + txtbx[0].Text;
                     // The cutoff text is written a second time, so fields 6 and 7 both carry the
                     // cutoff height.
                     cmd = cmd + " " + txtbx[0].Text;
-                    ch = Convert.ToDouble(txtbx[0].Text);
+                    if (!double.TryParse(txtbx[0].Text, out ch) || !num)
+                    {
+                        MessageBox.Show("Layer Height and Cutoff Height have to be numbers", "ERROR");
+                        return false;
+                    }
                     txtbx = Controls.Find("MG" + iet.ToString(), true);
                     cmd = cmd + " " + txtbx[0].Text;
                     txtbx = Controls.Find("Me" + iet.ToString(), true);
@@ -425,6 +429,7 @@ namespace TorviLix
                 }
                 iet = iet + 1;
             }
+            return true;
         }
         
     }
