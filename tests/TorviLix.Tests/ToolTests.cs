@@ -45,6 +45,11 @@ public class ToolTests : TestBase
         Assert.False(File.Exists(PathOf("SCC_top.txt")));
 
         Grid("bottom", 2, 5, 0);
+        SCC cleared = NewScc("top", "bottom");
+        Ctl(cleared, "Cu_In_txb").Text = "";
+        Assert.NotEmpty(Answered(() => Click(cleared, "Ge_bu_Click")));
+        Assert.False(cleared.IsDisposed || File.Exists(PathOf("SCC_top.txt")));
+
         Click(NewScc("top", "bottom"), "Ge_bu_Click");
 
         string[] curve = File.ReadAllLines(PathOf("SCC_top.txt"));

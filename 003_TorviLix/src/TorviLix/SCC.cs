@@ -118,7 +118,8 @@ namespace TorviLix
 
         /// <summary>
         /// If either mesh file is missing, or the two files differ in line count, nothing is
-        /// written and the form simply closes.
+        /// written and the form simply closes. A Curve Increment that is not a number is reported
+        /// and the form stays.
         /// </summary>
         private void Ge_bu_Click(object sender, EventArgs e)
         {
@@ -142,7 +143,12 @@ namespace TorviLix
 
 
             pren = true;
-            double max_in = Convert.ToDouble(Cu_In_txb.Text);
+            double max_in;
+            if (!double.TryParse(Cu_In_txb.Text, out max_in))
+            {
+                MessageBox.Show("Curve Increment has to be a number", "ERROR");
+                return;
+            }
             // Differences smaller than a third of the increment count as zero thickness. For
             // example, increment 1.5 gives 0.5.
             double max_in_hei = max_in / 3;
@@ -278,7 +284,7 @@ namespace TorviLix
                     cont_elev = (int)Math.Round((ele_max_top - ele_min_top) / max_in);
                     max_in = Math.Round((ele_max_top - ele_min_top) / cont_elev, 2);
                     // With no kept triangle, the sentinels survive, so no level is computed and
-                    // only the base row is written.
+                    // only the header is written.
                     if ((ele_min_top == 10000000000) && (ele_max_top == -10000000000))
                     {
 
@@ -286,11 +292,15 @@ namespace TorviLix
                     }
 
 
-                    // The first row is always zero volume at the lowest elevation.
-                    li_volum[cont_vol] = new Li_Vol();
-                    li_volum[cont_vol].vol = 0;
-                    li_volum[cont_vol].ele = Math.Round(ele_min_top, 2);
-                    cont_vol++;
+                    // Where a triangle is kept, the first row is zero volume at the lowest
+                    // elevation.
+                    if (cont_pu_mo > 0)
+                    {
+                        li_volum[cont_vol] = new Li_Vol();
+                        li_volum[cont_vol].vol = 0;
+                        li_volum[cont_vol].ele = Math.Round(ele_min_top, 2);
+                        cont_vol++;
+                    }
 
                     for (int i = 1; i <= cont_elev; i++)
                     {
@@ -457,7 +467,7 @@ namespace TorviLix
                         }
                     }
                     // Written beside the top mesh, overwriting any earlier file of that name.
-                    string sim_me1 = (Path.GetDirectoryName(top_me) + "\\SCC_" + Path.GetFileNameWithoutExtension(top_me) + ".txt");
+                    string sim_me1 = (Path.GetDirectoryName(top_me) + "\\SCC_" + Path.GetFileName(top_me) + ".txt");
                     using (StreamWriter sw_v = File.CreateText(sim_me1))
                     {
 
@@ -471,8 +481,8 @@ namespace TorviLix
                     }
                 }
             }
-            // The form closes on every path, including when files are missing or line counts
-            // differ.
+            // The form closes on every path past the increment check, including when files are
+            // missing or line counts differ.
             Close();
 
 
