@@ -71,6 +71,12 @@ public class MainTests : TestBase
             Main.his_arr[Main.his_ar_co++] = "WEX " + main.Rem_Spa(PathOf(mesh)) + " 5 10 0 15 10 45 1 5 45 1 false";
         }
         main.refre_hist();
+        foreach (string from in new[] { "one", "3" })
+        {
+            run_hist wrong = new run_hist(main, main.islic, main.lic_days, main.lic_dat, main.lic_dat2, main.cod_str, from);
+            Assert.NotEmpty(Answered(() => Click(wrong, "run_btn_Click")));
+            Assert.True((bool)Get(main, "render"));
+        }
         run_hist run = new run_hist(main, main.islic, main.lic_days, main.lic_dat, main.lic_dat2, main.cod_str, "1");
         Ctl(run, "to_txb").Text = "9";
 

@@ -63,10 +63,17 @@ namespace TorviLix
 
         /// <summary>
         /// Replays saved steps From..To of lsbo_hist in order; both boxes hold 1-based numbers that
-        /// become 0-based indexes. An empty To replays only From.
+        /// become 0-based indexes. An empty To replays only From. A From that is not a step of the
+        /// list, or a To that is not a number, is reported and nothing runs.
         /// </summary>
         private void run_btn_Click(object sender, EventArgs e)
         {            
+            int n0, n1;
+            if (!int.TryParse(from_txb.Text, out n0) || n0 < 1 || n0 > Handle_main.lsbo_hist.Items.Count || (to_txb.Text != "" && !int.TryParse(to_txb.Text, out n1)))
+            {
+                MessageBox.Show("From has to be a step of the history and To a number", "ERROR");
+                return;
+            }
             Handle_main.off_render();
             int i0 = Convert.ToInt32(from_txb.Text) - 1;                 
             int i1;
@@ -78,8 +85,7 @@ namespace TorviLix
             {
                 i1 = Convert.ToInt32(to_txb.Text) - 1;   
             }
-            // A To past the end of the list is clamped to the last entry. A From outside the list
-            // still throws from SetSelected.
+            // A To past the end of the list is clamped to the last entry.
             if (i1 > Handle_main.lsbo_hist.Items.Count - 1)
             {
                 i1 = Handle_main.lsbo_hist.Items.Count - 1;
