@@ -75,10 +75,15 @@ public class GeneratorTests : TestBase
         Write("cloud.txt", Enumerable.Range(0, 9).Select(k => (k % 3 * 5) + " " + (k / 3 * 5) + " " + (100 + k % 3 * 5 + 2 * (k / 3 * 5))).ToArray());
         FMT fmt = new FMT(main, M3d, main.islic, main.lic_days, main.lic_dat, main.lic_dat2, main.cod_str, null);
         FMT.poi_cl = PathOf("cloud");
+        Ctl(fmt, "op_cpoi_txb").Text = "cloud.txt";
         ((RadioButton)Ctl(fmt, "tefi_rb")).Checked = true;
         Ctl(fmt, "dex_txb").Text = "5";
         ((CheckBox)Ctl(fmt, "assz_chb")).Checked = true;
         Ctl(fmt, "elev_txb").Text = "10";
+        // Clean, ticked for an opened mesh, does not apply to the flat mesh made here.
+        ((CheckBox)Ctl(fmt, "flat_me_chb")).Checked = false;
+        ((CheckBox)Ctl(fmt, "clean_chb")).Checked = true;
+        ((CheckBox)Ctl(fmt, "flat_me_chb")).Checked = true;
 
         foreach (string method in new[] { "Kr_rb", "IDS_rb" })
         {

@@ -294,7 +294,9 @@ namespace TorviLix
                 // "_mesh".
                 if (flat_me_chb.Checked == false) Geo_Mesh = fla_me;
                 else Geo_Mesh = poi_cl + "_mesh";
-                if (clean_chb.Checked == true)
+                // Cleaning rewrites the opened mesh fla_me only: with a flat mesh the box is
+                // disabled, and the history records no clean flag.
+                if (clean_chb.Checked == true && flat_me_chb.Checked == false)
                 {
                     start_int1.StartInfo.CreateNoWindow = false;
                     start_int1.StartInfo.UseShellExecute = false;
