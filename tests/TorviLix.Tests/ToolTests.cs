@@ -26,6 +26,13 @@ public class ToolTests : TestBase
         Assert.All(after.Where(r => r[0] >= 6 && r[0] <= 14 && Math.Abs(r[1] - 10) <= 4), r => Assert.Equal(Math.Abs(r[1] - 10), r[2], 9));
         Assert.All(after.Where(r => Math.Abs(r[1] - 10) >= 6), r => Assert.Equal(10, r[2]));
         Assert.Equal(new[] { entry }, Main.his_arr.Take(Main.his_ar_co));
+
+        // The same wedge with its anchors named right to left, a bearing of 180 degrees.
+        string back = Grid("pit back", 10, 2, 10);
+        W_Exc rev = new W_Exc(main, M3d, main.islic, main.lic_days, main.lic_dat, main.lic_dat2, main.cod_str);
+        rev.restore_W_Exca("WEX " + main.Rem_Spa(back) + " 15 10 0 5 10 45 1 5 45 1 false");
+        rev.gen_da_bt_Click(null, EventArgs.Empty);
+        Assert.All(Rows(back + "_WEX.gmm").Where(r => r[0] >= 6 && r[0] <= 14 && Math.Abs(r[1] - 10) <= 4), r => Assert.Equal(Math.Abs(r[1] - 10), r[2], 4));
     }
 
     SCC NewScc(string top, string bottom)

@@ -379,12 +379,11 @@ namespace TorviLix
                             }
                             else
                             {
-                                // The vertical gap to the anchor line times the cosine of the
-                                // bearing. For bearings within 90° of +x this equals the
-                                // perpendicular distance. When x1 == x2 the x difference is used
-                                // instead.
+                                // The vertical gap to the anchor line times the size of the
+                                // bearing's cosine, which is the perpendicular distance for every
+                                // bearing. When x1 == x2 the x difference is used instead.
                                 pa_en3 = (topo_co[i].cox - x1) * Math.Tan(pa_angg1) + y1;
-                                pa_en10 = Math.Abs(pa_en3 - topo_co[i].coy) * Math.Cos(pa_angg1);
+                                pa_en10 = Math.Abs((pa_en3 - topo_co[i].coy) * Math.Cos(pa_angg1));
                             }
 
                             // Levels are only ever lowered. A point inside several regions ends at
@@ -431,7 +430,7 @@ namespace TorviLix
                             else
                             {
                                 pa_en3 = (topo_co[i].cox - x1) * Math.Tan(pa_angg1) + y1;
-                                pa_en10 = Math.Abs(pa_en3 - topo_co[i].coy) * Math.Cos(pa_angg1);
+                                pa_en10 = Math.Abs((pa_en3 - topo_co[i].coy) * Math.Cos(pa_angg1));
                             }
                             if (Convert.ToDouble(z1_txb.Text) + pa_en10 / Convert.ToDouble(slp1_txb.Text) < topo_co[i].coz)
                             {
@@ -446,7 +445,7 @@ namespace TorviLix
                             {
                                 pa_en1 = x2_ep;
                                 pa_en2 = topo_co[i].coy;
-                                pa_slope1 = pa_en13 + pa_slope * Math.Abs(y1_ep - pa_en2);
+                                pa_slope1 = pa_en13 + pa_slope * Math.Abs(y2_ep - pa_en2);
                                 pa_en10 = Math.Abs(x2_ep - topo_co[i].cox);
                             }
                             else
