@@ -20,6 +20,8 @@ public class GeneratorTests : TestBase
     {
         string site = Grid("site", 10, 2, 3);
         Dam dam = NewDam();
+        ((RadioButton)Ctl(dam, "seg2_rb")).Checked = true;
+        dam.x3_txb.Text = "30";
         dam.restore_Dam("DAM " + main.Rem_Spa(site) + " 5 4 2 2 0 10 20 10 false");
 
         dam.gen_da_bt_Click(null, EventArgs.Empty);
@@ -29,14 +31,14 @@ public class GeneratorTests : TestBase
         Assert.All(rows.Where(r => Math.Abs(r[1] - 10) <= 2), r => Assert.Equal(5, r[2]));
         Assert.All(rows.Where(r => Math.Abs(r[1] - 10) >= 6), r => Assert.Equal(3, r[2]));
         Assert.Equal(1, Main.his_ar_co);
-        Assert.StartsWith("DAM ", Main.his_arr[0]);
+        Assert.Equal(11, Main.his_arr[0].Split(' ').Length);
         Assert.Equal("site_DAM.gmm", Ctl(M3d, "top_txb").Text);
         Assert.Equal("site.gmm", Ctl(M3d, "bot_txb").Text);
         Assert.Equal(site, _3DM.bot_me);
     }
 
     [Fact]
-    public void Dam_with_a_non_number_in_X1_clears_that_point_and_generates_nothing()
+    public void Dam_refuses_a_non_number_in_X1_an_X3_out_of_order_and_a_short_pasted_line()
     {
         string site = Grid("site", 2, 2, 3);
         Dam dam = NewDam();
@@ -49,6 +51,14 @@ public class GeneratorTests : TestBase
         Assert.Equal("", dam.y1_txb.Text);
         Assert.Equal(0, Main.his_ar_co);
         Assert.False(File.Exists(site + "_DAM.gmm"));
+
+        dam.restore_Dam("DAM " + main.Rem_Spa(site) + " 5 4 2 2 0 10 20 10 10 10 false");
+        Assert.Contains("X3 has to be larger than X2", Answered(() => dam.gen_da_bt_Click(null, EventArgs.Empty)));
+        Assert.Equal(2, Main.cont_i);
+
+        Clipboard.SetText("1\t2\r\n3\r\n");
+        Assert.Contains("Incorrect Format or Number of Lines", Answered(() => Click(dam, "paste_btn_Click")));
+        Assert.Equal("0", dam.x1_txb.Text);
     }
 
     [Fact]

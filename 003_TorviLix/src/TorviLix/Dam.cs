@@ -98,6 +98,8 @@ namespace TorviLix
             y2_txb.Text = info.Split(' ')[9];
             if (info.Split(' ').Count() == 11)
             {
+                // Selecting one segment clears points 3 and 4.
+                seg1_rb.Checked = true;
                 // Only the exact text "true" checks the box; any other value unchecks it.
                 if (info.Split(' ')[10] == "true")
                 {
@@ -284,9 +286,9 @@ namespace TorviLix
                             x4_txb.Clear();
                             y4_txb.Clear();
                             Control = false;
-                            // Points 3 and 4 are both cleared here.
+                            // Point 3 is cleared here, and point 4 with three segments.
                             Main.cont_i = Main.cont_i - 1;
-                            Main.cont_i = Main.cont_i - 1;
+                            if (seg3_rb.Checked) Main.cont_i = Main.cont_i - 1;
                         }
                     }
                 }
@@ -323,7 +325,7 @@ namespace TorviLix
                             y4_txb.Clear();
                             Control = false;
                             Main.cont_i = Main.cont_i - 1;
-                            Main.cont_i = Main.cont_i - 1;
+                            if (seg3_rb.Checked) Main.cont_i = Main.cont_i - 1;
                         }
                     }
                 }
@@ -554,9 +556,10 @@ namespace TorviLix
             {
                 // Lines are split on CR and LF with empty entries removed, so CRLF and blank lines
                 // do not count. Each line must start with x and y separated by a single tab or
-                // space. For example "100\t200\r\n300 400" gives X1=100 Y1=200 X2=300 Y2=400.
+                // space, or the paste is refused. For example "100\t200\r\n300 400" gives X1=100
+                // Y1=200 X2=300 Y2=400.
                 var readtext = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString().Split(breaker1, StringSplitOptions.RemoveEmptyEntries);
-                if (readtext.Length >= 2)
+                if (readtext.Length >= 2 && Array.TrueForAll(readtext, r => r.Split(breaker2).Length >= 2))
                 {
                     x1_txb.Text = readtext[0].Split(breaker2)[0];
                     y1_txb.Text = readtext[0].Split(breaker2)[1];

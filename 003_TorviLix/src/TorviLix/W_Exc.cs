@@ -1043,11 +1043,11 @@ namespace TorviLix
             if (Clipboard.ContainsText())
             {
                 // Splitting on both \r and \n and dropping empty entries turns CRLF text into one
-                // entry per row. Columns are split on single tabs or spaces, and fewer than 3
-                // fields in a row throws.
+                // entry per row. Columns are split on single tabs or spaces, and a row with fewer
+                // than 3 fields is refused like a single row.
                 var raw_strs = Clipboard.GetDataObject().GetData(DataFormats.Text).ToString().Split(row_splitter,
                                                                                     StringSplitOptions.RemoveEmptyEntries);
-                if (raw_strs .Length >= 2)
+                if (raw_strs .Length >= 2 && Array.TrueForAll(raw_strs, r => r.Split(column_splitter).Length >= 3))
                 {
                     x1_txb.Text = raw_strs[0].Split(column_splitter)[0];
                     y1_txb.Text = raw_strs[0].Split(column_splitter)[1];
