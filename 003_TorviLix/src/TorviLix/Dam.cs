@@ -157,19 +157,17 @@ namespace TorviLix
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                System.IO.StreamReader sr = new
+                using (System.IO.StreamReader sr = new
 
-                  System.IO.StreamReader(openFileDialog1.FileName);
+                  System.IO.StreamReader(openFileDialog1.FileName))
+                {
+                    op_me_fi_txb.Text = Path.GetFileName(openFileDialog1.FileName);
 
-                op_me_fi_txb.Text = Path.GetFileName(openFileDialog1.FileName);
-
-                // Removes the 4-character ".gmm" that the filter requires, e.g. "D:\t\valley.gmm"
-                // becomes "D:\t\valley". The rest of the form adds suffixes to this base.
-                me_fi = openFileDialog1.FileName.Substring(0, openFileDialog1.FileName.Length - 4);
-                Handle_main.Topo_Load(openFileDialog1.FileName);
-
-
-                sr.Close();
+                    // Removes the 4-character ".gmm" that the filter requires, e.g. "D:\t\valley.gmm"
+                    // becomes "D:\t\valley". The rest of the form adds suffixes to this base.
+                    me_fi = openFileDialog1.FileName.Substring(0, openFileDialog1.FileName.Length - 4);
+                    Handle_main.Topo_Load(openFileDialog1.FileName);
+                }
             }
         }
 

@@ -102,13 +102,14 @@ namespace TorviLix
             osm.Filter = "TorviLix Files (*.gmm)|*.gmm";
             if (osm.ShowDialog() == DialogResult.OK)
             {
-                StreamReader osmfile = new StreamReader(osm.FileName);
-                op_me_fi_txb.Text = Path.GetFileName(osm.FileName);
-                Handle_main.Topo_Load(osm.FileName);
-                // Drops the 4-character ".gmm" extension, since the generator's output name is
-                // built from the bare path.
-                me_fi = osm.FileName.Substring(0, osm.FileName.Length - 4);
-                osmfile.Close();
+                using (StreamReader osmfile = new StreamReader(osm.FileName))
+                {
+                    op_me_fi_txb.Text = Path.GetFileName(osm.FileName);
+                    Handle_main.Topo_Load(osm.FileName);
+                    // Drops the 4-character ".gmm" extension, since the generator's output name is
+                    // built from the bare path.
+                    me_fi = osm.FileName.Substring(0, osm.FileName.Length - 4);
+                }
             }
 
         }

@@ -108,14 +108,15 @@ namespace TorviLix
             op_me.Filter = "TorviLix Files (*.gmm)|*.gmm";
             if (op_me.ShowDialog() == DialogResult.OK)
             {
-                StreamReader sr_me = new StreamReader(op_me.FileName);
-                op_me_fi_txb.Text = Path.GetFileName(op_me.FileName);
-                // Strips the 4 characters of ".gmm". Output and history names are built from
-                // me_fi.
-                me_fi = op_me.FileName.Substring(0, op_me.FileName.Length - 4);
-                Handle_main.Topo_Load(op_me.FileName);
-                conti = true;
-                sr_me.Close();
+                using (StreamReader sr_me = new StreamReader(op_me.FileName))
+                {
+                    op_me_fi_txb.Text = Path.GetFileName(op_me.FileName);
+                    // Strips the 4 characters of ".gmm". Output and history names are built from
+                    // me_fi.
+                    me_fi = op_me.FileName.Substring(0, op_me.FileName.Length - 4);
+                    Handle_main.Topo_Load(op_me.FileName);
+                    conti = true;
+                }
             }
         }
         /// <summary>
