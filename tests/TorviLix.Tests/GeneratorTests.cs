@@ -148,6 +148,19 @@ public class GeneratorTests : TestBase
     }
 
     [Fact]
+    public void Plane_Strain_keeps_old_points_right_of_a_layer_and_adds_one_right_of_the_whole_profile()
+    {
+        Main.lic_typ = "Full";
+        Plane_Strain ps = PlaneStrain("NEWLAYER0", "0 0", "30 0", "30 10", "0 10", "NEWLAYER1", "0 4", "20 4", "NEWLAYER2", "5 8", "10 8", "NEWLAYER3", "24 6", "30 6");
+
+        Click(ps, "Anal_btn_Click");
+        Click(ps, "mesh_btn_Click");
+
+        Assert.All(Rows(PathOf("NEWLAYER2.gmm")).Where(r => r[0] == 20), r => Assert.Equal(4, r[2]));
+        Assert.All(Rows(PathOf("NEWLAYER3.gmm")).Where(r => r[0] >= 24), r => Assert.Equal(6, r[2]));
+    }
+
+    [Fact]
     public void Plane_Strain_load_poly_reports_an_empty_polyline()
     {
         Plane_Strain ps = PlaneStrain("NEWLAYER0", "0 0", "20 0", "NEWLAYER1", "NEWLAYER2", "0 5", "20 5");

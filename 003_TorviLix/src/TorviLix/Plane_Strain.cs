@@ -173,18 +173,19 @@ namespace TorviLix
                         // left of this layer's first x stay in place, this layer's sorted top line
                         // is inserted once, and only old points right of its last x (held in yc)
                         // follow. Example: old x 0, 5, 10, 15 and a new line over x 4..8 give 0,
-                        // 4, ..., 8, 10, 15.
+                        // 4, ..., 8, 10, 15. The pass j == tope appends a line that starts right
+                        // of every old point.
                         yc = 1E8;
                         tope = ip;
                         ip = 0;
                         aft = false;
-                        for (int j = 0; j < tope; j++)
+                        for (int j = 0; j <= tope; j++)
                         {                            
                             if (aft == true)
                             {
                                 // An old point whose x equals the new line's last x is dropped as
                                 // well.
-                                if (old_top[0, j] > yc)
+                                if (j < tope && old_top[0, j] > yc)
                                 {
                                     cu_top[0, ip] = old_top[0, j];
                                     cu_top[1, ip] = old_top[1, j];
@@ -195,7 +196,7 @@ namespace TorviLix
                             {
                                 // Until the insertion, cu_top at index j still holds old_top[j],
                                 // so stepping ip keeps that point.
-                                if (cu_top[0, j] < Main.lst_pols[kl].top_li[0].xco)
+                                if (j < tope && cu_top[0, j] < Main.lst_pols[kl].top_li[0].xco)
                                 {
                                     ip++;
                                     continue;
@@ -210,6 +211,9 @@ namespace TorviLix
                                         ip++;
                                     }
                                     aft = true;
+                                    // Point j is taken again, so it follows where it lies right of
+                                    // the new line.
+                                    j--;
                                 }
                             }
                         }
@@ -805,6 +809,9 @@ namespace TorviLix
                     s2 = ((b[1] + g) / 2.0 - a[1]) / ((b[0] + f) / 2.0 - a[0]);
                     z2 = (-s2 * a[0] + a[1] - c1) / (s1 - s2);
                     f3 = s1 * (z2 - f) + g;
+                    // When mx equals f the first median is vertical and s1 infinite: the centroid
+                    // then lies on x = f, on the second median.
+                    if (mx == f) { z2 = f; f3 = s2 * (f - a[0]) + a[1]; }
                     // The absolute shoelace term is twice the triangle's area, so p and q sum the
                     // centroid coordinates weighted by area and qa sums the areas. The example
                     // triangle adds 1.5 to qa.
