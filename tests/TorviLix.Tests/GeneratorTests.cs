@@ -31,6 +31,7 @@ public class GeneratorTests : TestBase
         Assert.All(rows.Where(r => Math.Abs(r[1] - 10) <= 2), r => Assert.Equal(5, r[2]));
         Assert.All(rows.Where(r => Math.Abs(r[1] - 10) >= 6), r => Assert.Equal(3, r[2]));
         Assert.Equal(1, Main.his_ar_co);
+        Assert.StartsWith("DAM ", Main.his_arr[0]);
         Assert.Equal(11, Main.his_arr[0].Split(' ').Length);
         Assert.Equal("site_DAM.gmm", Ctl(M3d, "top_txb").Text);
         Assert.Equal("site.gmm", Ctl(M3d, "bot_txb").Text);
